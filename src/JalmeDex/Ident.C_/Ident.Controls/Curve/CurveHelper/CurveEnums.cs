@@ -1,0 +1,16 @@
+namespace Ident.Controls.CurveControl.CurveHelper
+{
+    public enum LineDashStyle
+    {
+        Solid,
+        Dotted,
+        Dashed
+    }
+
+    public enum ScaleRepresentation
+    {
+        None,
+        Linear,
+        Logarithmic10
+    }
+}
