@@ -182,6 +182,86 @@ namespace Ident.Controls.CurveControl
 
 	    #endregion ClassVariables
 
+	    #region Constructor
+
+	    /// <summary>
+	    /// Initializes a new instance of the <see cref="CurveVisualizationControl"/> class.
+	    /// </summary>
+	    public CurveVisualizationControl()
+	    {
+	        this.InitializeComponent();
+
+	        this.nonsedCursor = Cursors.Arrow;
+	        this.panningCursor = Cursors.Hand;
+	        this.zoomingCursor = Cursors.SizeAll;
+	        this.epsilon = 2;
+
+	        // the plot shows values upwards; the rubber band is drawn in the same coordinates
+	        this.clippedPlotCanvas.Background = Brushes.Transparent;
+	        this.clippedPlotCanvas.RenderTransformOrigin = new Point(0.5, 0.5);
+	        this.clippedPlotCanvas.RenderTransform = new ScaleTransform(1, -1);
+	        this.clippedPlotCanvas.Clip = this.clippedPlotCanvasClipGeometry;
+	        this.overlayCanvas.RenderTransformOrigin = new Point(0.5, 0.5);
+	        this.overlayCanvas.RenderTransform = this.clippedPlotCanvas.RenderTransform;
+
+	        this.rubberbandRectangle.Stroke = Brushes.SteelBlue;
+	        this.rubberbandRectangle.Fill = new SolidColorBrush(Color.FromArgb(48, 70, 130, 180));
+
+	        this.rubberbandContextMenu = new ContextMenu();
+	        this.AddRubberbandMenuItem(Labels.lbl_CurveView_Submenu_Zoom, this.MenuItemZoom_Click, MenuItemZoom_IsEnabledChanged);
+	        this.AddRubberbandMenuItem(Labels.lbl_CurveView_Submenu_Select, this.MenuItemSelect_Click, MenuItemSelect_IsEnabledChanged);
+	        this.AddRubberbandMenuItem(Labels.lbl_CurveView_Submenu_Deselect, this.MenuItemDeselect_Click, MenuItemDeselect_IsEnabledChanged);
+	        this.AddRubberbandMenuItem(Labels.lbl_CurveView_Submenu_Cancel, this.MenuItemCancel_Click, null);
+	        this.RubberBandContextMenu = this.rubberbandContextMenu;
+
+	        this.xScaleInfoBoxLabel.Text = Labels.lbl_CurveView_ZoomFactorX;
+	        this.yScaleInfoBoxLabel.Text = Labels.lbl_CurveView_ZoomFactorY;
+
+	        this.MouseEnter += this.CurveVisualizationControl_MouseEnter;
+	        this.MouseLeave += this.CurveVisualizationControl_MouseLeave;
+	        this.MouseMove += this.CurveVisualizationControl_MouseMove;
+	        this.LostMouseCapture += this.CurveVisualizationControl_LostMouseCapture;
+	        this.Loaded += this.FilteredVisualizationControl_Loaded;
+	        this.SizeChanged += this.FilteredVisualizationControl_SizeChanged;
+	        this.MouseRightButtonDown += this.CurveVisualizationControl_MouseRightButtonDown;
+	        this.MouseRightButtonUp += this.CurveVisualizationControl_MouseRightButtonUp;
+	        this.PreviewMouseRightButtonDown += this.CurveVisualizationControl_PreviewMouseRightButtonDown;
+	        this.PreviewMouseRightButtonUp += this.CurveVisualizationControl_PreviewMouseRightButtonUp;
+
+	        if (this.zoomingStyle == ZoomingStyle.RubberBand)
+	        {
+	            this.MouseLeftButtonDown += this.CurveVisualizationControl_MouseLeftButtonDown_Rubberband;
+	            this.MouseLeftButtonUp += this.CurveVisualizationControl_MouseLeftButtonUp_Rubberband;
+	        }
+	        else
+	        {
+	            this.MouseRightButtonDown += this.CurveVisualizationControl_MouseRightButtonDown_MouseMovement;
+	            this.MouseRightButtonUp += this.CurveVisualizationControl_MouseRightButtonUp_MouseMovement;
+	        }
+
+	        this.helper.PanZoomChanged += this.CurveViewport_Resize_Handler;
+	        this.SetMaxZoom();
+	    }
+
+	    /// <summary>
+	    /// Adds an item to the default context menu of the rubber band.
+	    /// </summary>
+	    /// <param name="header">The text of the item.</param>
+	    /// <param name="click">The handler of the click.</param>
+	    /// <param name="isEnabledChanged">The handler that changes the icon with the enabled state, or null.</param>
+	    private void AddRubberbandMenuItem(
+	        string header,
+	        RoutedEventHandler click,
+	        DependencyPropertyChangedEventHandler isEnabledChanged)
+	    {
+	        MenuItem item = new MenuItem { Header = header };
+	        item.Click += click;
+	        item.IsEnabledChanged += isEnabledChanged;
+	        this.rubberbandContextMenu.Items.Add(item);
+	    }
+
+	    #endregion Constructor
+
 	    #region Events
 
 	    /// <summary>
@@ -2535,6 +2615,8 @@ namespace Ident.Controls.CurveControl
 	    {
 	        curve.ZoomTransformMatrix = this.curveZoomTransform;
 	        curve.Freeze();
+	        curve.MouseEnter += this.Curve_MouseEnter;
+	        curve.MouseLeave += this.Curve_MouseLeave;
 	        this.clippedPlotCanvas.Children.Add(curve);
 	    }
 
