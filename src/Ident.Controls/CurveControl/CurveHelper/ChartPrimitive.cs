@@ -66,6 +66,7 @@ namespace Ident.Controls.CurveControl.CurveHelper
 
         /// <summary>
         /// Gets or sets the transformation from values to pixels, shared with the chart that changes its matrix.
+        /// It is listened to weakly, so that a primitive the chart has dropped does not live on.
         /// </summary>
         public MatrixTransform ZoomTransformMatrix
         {
@@ -78,14 +79,14 @@ namespace Ident.Controls.CurveControl.CurveHelper
             {
                 if (this.zoomTransformMatrix != null)
                 {
-                    this.zoomTransformMatrix.Changed -= this.ZoomTransformMatrix_Changed;
+                    WeakEventManager<MatrixTransform, EventArgs>.RemoveHandler(this.zoomTransformMatrix, "Changed", this.ZoomTransformMatrix_Changed);
                 }
 
                 this.zoomTransformMatrix = value;
 
                 if (value != null)
                 {
-                    value.Changed += this.ZoomTransformMatrix_Changed;
+                    WeakEventManager<MatrixTransform, EventArgs>.AddHandler(value, "Changed", this.ZoomTransformMatrix_Changed);
                 }
 
                 this.InvalidateVisual();
