@@ -256,7 +256,11 @@ namespace Ident.Controls.CurveControl
 	    {
 	        MenuItem item = new MenuItem { Header = header };
 	        item.Click += click;
-	        item.IsEnabledChanged += isEnabledChanged;
+	        if (isEnabledChanged != null)
+	        {
+	            item.IsEnabledChanged += isEnabledChanged;
+	        }
+
 	        this.rubberbandContextMenu.Items.Add(item);
 	    }
 
@@ -1630,7 +1634,7 @@ namespace Ident.Controls.CurveControl
 	        }
 
 	        component.initialValueMin = point;
-	        component.valueRangeMin = point;
+	        component.valueRangeMin = (Point)obj;
 	        component.ResetZoom();
 	    }
 
@@ -1658,6 +1662,8 @@ namespace Ident.Controls.CurveControl
 	        {
 	            comp.clippedPlotCanvas.RenderTransform = new ScaleTransform(1, -1);
 	        }
+
+	        comp.overlayCanvas.RenderTransform = comp.clippedPlotCanvas.RenderTransform;
 	    }
 
 	    /// <summary>
@@ -2599,7 +2605,7 @@ namespace Ident.Controls.CurveControl
 	        Point lowerLeft = new Point(leftBound, lowerBound);
 
 	        this.rubberbandZoomOnSourceset = false;
-	        this.CurrentZoom = new Tuple<Point, Point>(upperRight, lowerLeft);
+	        this.CurrentZoom = new Tuple<Point, Point>(lowerLeft, upperRight);
 
 	        upperRight = this.curveZoomTransform.Transform(upperRight);
 	        lowerLeft = this.curveZoomTransform.Transform(lowerLeft);
@@ -2841,7 +2847,7 @@ namespace Ident.Controls.CurveControl
 	        this.textCanvas.Children.Add(gridlinePath);
 
 	        Path tickPath = new Path { Stroke = axisLabelBrush, IsHitTestVisible = false };
-	        gridlinePath.StrokeThickness = 0.5;
+	        tickPath.StrokeThickness = 0.5;
 	        tickPath.Data = new PathGeometry(new[] { tickFigure })
 	                        {
 	                            Transform = (Transform)this.textCanvas.RenderTransform.Inverse

@@ -19,10 +19,10 @@ namespace Ident.Controls.Icons
         private static readonly System.Uri ConfigDeleteQuestionIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconConfigurationDialog_QuestionMark.png", System.UriKind.Relative);
         private static readonly System.Uri ErrorIconUriField = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconError.png", System.UriKind.Relative);
         private static readonly System.Uri WarningIconPackUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconWarning.png", System.UriKind.Relative);
-        private static readonly System.Uri TargetProfileKeyMoveDownArrowDisabledIconUri = new System.Uri("TargetProfileKeyMoveDownArrow_Disabled", System.UriKind.Relative);
-        private static readonly System.Uri TargetProfileKeyMoveDownArrowEnabledIconUri = new System.Uri("TargetProfileKeyMoveDownArrow_Enabled", System.UriKind.Relative);
-        private static readonly System.Uri TargetProfileKeyMoveUpArrowDisabledIconUri = new System.Uri("TargetProfileKeyMoveUpArrow_Disabled", System.UriKind.Relative);
-        private static readonly System.Uri TargetProfileKeyMoveUpArrowEnabledIconUri = new System.Uri("TargetProfileKeyMoveUpArrow_Enabled", System.UriKind.Relative);
+        private static readonly System.Uri TargetProfileKeyMoveDownArrowDisabledIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/TargetProfileKeyMoveDownArrow_Disabled.png", System.UriKind.Relative);
+        private static readonly System.Uri TargetProfileKeyMoveDownArrowEnabledIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/TargetProfileKeyMoveDownArrow_Enabled.png", System.UriKind.Relative);
+        private static readonly System.Uri TargetProfileKeyMoveUpArrowDisabledIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/TargetProfileKeyMoveUpArrow_Disabled.png", System.UriKind.Relative);
+        private static readonly System.Uri TargetProfileKeyMoveUpArrowEnabledIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/TargetProfileKeyMoveUpArrow_Enabled.png", System.UriKind.Relative);
         private static readonly System.Uri AnalysisFlagInvalidIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconInvalid_Exclamation.png", System.UriKind.Relative);
         private static readonly System.Uri AnalysisPendingIconPackUri = new System.Uri("Ident.ResourcesLibrary;component/Media/Progress/AnalysisPending.png", System.UriKind.Relative);
         private static readonly System.Uri AnalysisFlagUnknownIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconUnclear_Question.png", System.UriKind.Relative);
@@ -30,14 +30,14 @@ namespace Ident.Controls.Icons
         private static readonly System.Uri GridNavigationDisabledRightButtonIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconGridNavigation_ArrowRight_Disabled.png", System.UriKind.Relative);
         private static readonly System.Uri GridNavigationLeftButtonIconPackUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconGridNavigation_ArrowLeft.png", System.UriKind.Relative);
         private static readonly System.Uri ButtonLeftArrowIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconGridNavigation_ArrowLeft_Disabled.png", System.UriKind.Relative);
-        private static readonly System.Uri ConfigValidGridIconPackUri = new System.Uri("ConfigurationValidGridIcon", System.UriKind.Relative);
-        private static readonly System.Uri ConfigDeactivatedGridIconPackUri = new System.Uri("ConfigurationDeactivatedGridIcon", System.UriKind.Relative);
-        private static readonly System.Uri ConfigExpiredIconPackUri = new System.Uri("ConfigurationExpiredGridIcon", System.UriKind.Relative);
+        private static readonly System.Uri ConfigValidGridIconPackUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/ConfigurationValidGridIcon.png", System.UriKind.Relative);
+        private static readonly System.Uri ConfigDeactivatedGridIconPackUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/ConfigurationDeactivatedGridIcon.png", System.UriKind.Relative);
+        private static readonly System.Uri ConfigExpiredIconPackUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/ConfigurationExpiredGridIcon.png", System.UriKind.Relative);
         private static readonly System.Uri EditButtonDownIconPackUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconEdit_Enabled.png", System.UriKind.Relative);
         private static readonly System.Uri EditDisabledIconPackUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconEdit_Disabled.png", System.UriKind.Relative);
         private static readonly System.Uri ConfigEditEnabledIconPackUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconEdit_Enabled.png", System.UriKind.Relative);
-        private static readonly System.Uri ConfigDuplicateDisabledIconPackUri = new System.Uri("DuplicateDisabledIcon", System.UriKind.Relative);
-        private static readonly System.Uri ConfigDuplicateEnabledIconPackUri = new System.Uri("DuplicateEnabledIcon", System.UriKind.Relative);
+        private static readonly System.Uri ConfigDuplicateDisabledIconPackUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/DuplicateDisabledIcon.png", System.UriKind.Relative);
+        private static readonly System.Uri ConfigDuplicateEnabledIconPackUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/DuplicateEnabledIcon.png", System.UriKind.Relative);
         private static readonly System.Uri AnalysisPartialUnclearIconUri = new System.Uri("Ident.ResourcesLibrary;component/Media/Progress/AnalysisPartialUnclear.png", System.UriKind.Relative);
         private static readonly System.Uri ImportedIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconImported.png", System.UriKind.Relative);
         private static readonly System.Uri AnalysisFailedIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconInvalid_Exclamation.png", System.UriKind.Relative);
@@ -45,28 +45,28 @@ namespace Ident.Controls.Icons
         private static readonly System.Uri LockedIconIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconLocked.png", System.UriKind.Relative);
         private static readonly System.Uri DummyLogoIconPackUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/Dummy_512x512.png", System.UriKind.Relative);
         private static readonly System.Uri RalsatraSmallLogoIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/Icon_QIAGENlogo3Lines_gross_24px.png", System.UriKind.Relative);
-        private static readonly System.Uri RalsatraReportLogoIcon = new System.Uri("RalsatraReportLogo", System.UriKind.Relative);
-        private static readonly System.Uri RalsatraLogoIconUri = new System.Uri("RalsatraLogo", System.UriKind.Relative);
+        private static readonly System.Uri RalsatraReportLogoIcon = new System.Uri("Ident.ResourcesLibrary;component/Icons/RalsatraReportLogo.png", System.UriKind.Relative);
+        private static readonly System.Uri RalsatraLogoIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/RalsatraLogo.png", System.UriKind.Relative);
         private static readonly System.Uri LogOnModeUDTIconPackUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/LogonMode_UDT.png", System.UriKind.Relative);
         private static readonly System.Uri RalsatraLogoLodeClosedGrayJpgPackUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/Ralsatra_Lodeclosed_gray.png", System.UriKind.Relative);
         private static readonly System.Uri LogOffButtonEnabledIcon = new System.Uri("Ident.ResourcesLibrary;component/Icons/logooff1-48px.png", System.UriKind.Relative);
         private static readonly System.Uri LogOffButtonDisabledIcon = new System.Uri("Ident.ResourcesLibrary;component/Icons/logooff2-48px.png", System.UriKind.Relative);
         private static readonly System.Uri LogOffButtonHoverIcon = new System.Uri("Ident.ResourcesLibrary;component/Icons/logooff3-48px.png", System.UriKind.Relative);
         private static readonly System.Uri AssaySelectionApprovalUnsavedPackUri = new System.Uri("Ident.ResourcesLibrary;component/Media/SetUp/ApprovalUnsaved.png", System.UriKind.Relative);
-        private static readonly System.Uri MoveAssayUpEnabled = new System.Uri("SetupAssaysMoveAssayUpEnabled", System.UriKind.Relative);
-        private static readonly System.Uri MoveAssayUpDisabledIcon = new System.Uri("SetupAssaysMoveAssayUpDisabled", System.UriKind.Relative);
-        private static readonly System.Uri MoveAssayDownEnabled = new System.Uri("SetupAssaysMoveAssayDownEnabled", System.UriKind.Relative);
-        private static readonly System.Uri MoveAssayDownDisabled = new System.Uri("SetupAssaysMoveAssayDownDisabled", System.UriKind.Relative);
+        private static readonly System.Uri MoveAssayUpEnabled = new System.Uri("Ident.ResourcesLibrary;component/Icons/SetupAssaysMoveAssayUpEnabled.png", System.UriKind.Relative);
+        private static readonly System.Uri MoveAssayUpDisabledIcon = new System.Uri("Ident.ResourcesLibrary;component/Icons/SetupAssaysMoveAssayUpDisabled.png", System.UriKind.Relative);
+        private static readonly System.Uri MoveAssayDownEnabled = new System.Uri("Ident.ResourcesLibrary;component/Icons/SetupAssaysMoveAssayDownEnabled.png", System.UriKind.Relative);
+        private static readonly System.Uri MoveAssayDownDisabled = new System.Uri("Ident.ResourcesLibrary;component/Icons/SetupAssaysMoveAssayDownDisabled.png", System.UriKind.Relative);
         private static readonly System.Uri PreferredCyclerIconPackUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/IconGridNavigation_ArrowRight_Disabled.png", System.UriKind.Relative);
 
         #region Microcharts
 
-        private static readonly System.Uri LineStyleThickDashedIconUri = new System.Uri("LineStyleThickDashed", System.UriKind.Relative);
-        private static readonly System.Uri LineStyleThickDottedIconUri = new System.Uri("LineStyleThickDotted", System.UriKind.Relative);
-        private static readonly System.Uri LineStyleThickSolidIconUri = new System.Uri("LineStyleThickSolid", System.UriKind.Relative);
-        private static readonly System.Uri LineStyleThinDashedIconUri = new System.Uri("LineStyleThinDashed", System.UriKind.Relative);
-        private static readonly System.Uri LineStyleThinDottedIconUri = new System.Uri("LineStyleThinDotted", System.UriKind.Relative);
-        private static readonly System.Uri LineStyleThinSolidIconUri = new System.Uri("LineStyleThinSolid", System.UriKind.Relative);
+        private static readonly System.Uri LineStyleThickDashedIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/LineStyleThickDashed.png", System.UriKind.Relative);
+        private static readonly System.Uri LineStyleThickDottedIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/LineStyleThickDotted.png", System.UriKind.Relative);
+        private static readonly System.Uri LineStyleThickSolidIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/LineStyleThickSolid.png", System.UriKind.Relative);
+        private static readonly System.Uri LineStyleThinDashedIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/LineStyleThinDashed.png", System.UriKind.Relative);
+        private static readonly System.Uri LineStyleThinDottedIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/LineStyleThinDotted.png", System.UriKind.Relative);
+        private static readonly System.Uri LineStyleThinSolidIconUri = new System.Uri("Ident.ResourcesLibrary;component/Icons/LineStyleThinSolid.png", System.UriKind.Relative);
 
         private static readonly ImageSource LineStyleThickDashedImage = new System.Windows.Media.Imaging.BitmapImage(LineStyleThickDashedIconUri);
         private static readonly ImageSource LineStyleThickDottedImage = new System.Windows.Media.Imaging.BitmapImage(LineStyleThickDottedIconUri);
