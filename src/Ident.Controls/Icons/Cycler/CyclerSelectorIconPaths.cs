@@ -11,24 +11,24 @@ namespace Ident.Controls.Icons.Cycler
     {
         static CyclerSelectorIconPaths()
         {
-            CyclerActiveIconUri = new Uri(WingdingPathNavigator.CyclerActiveIconPath);
-            CyclerEnabledIconUri = new Uri(WingdingPathNavigator.CyclerEnabledIconPath);
-            CyclerDisabledIconUri = new Uri(WingdingPathNavigator.CyclerDisabledIconPath);
-            CyclerCompletedIconUri = new Uri(WingdingPathNavigator.CyclerCompletedIconPath);
-            CyclerErrorIconUri = new Uri(WingdingPathNavigator.CyclerErrorIconPath);
-            CyclerUnregisteredIconUri = new Uri(WingdingPathNavigator.CyclerUnregisteredIconPath);
-            StatusCompletedIconUri = new Uri(WingdingPathNavigator.StatusCompletedIconPath);
-            StatusCompletedActiveIconUri = new Uri(WingdingPathNavigator.StatusCompletedActiveIconPath);
-            StatusErrorIconUri = new Uri(WingdingPathNavigator.StatusErrorIconPath);
-            StatusErrorActiveIconUri = new Uri(WingdingPathNavigator.StatusErrorActiveIconPath);
-            StatusCalibrationRequiredIconUri = new Uri(WingdingPathNavigator.StatusCalibrationRequiredIconPath);
-            StatusUnpluggedActiveIconUri = new Uri(WingdingPathNavigator.StatusUnpluggedActiveIconPath);
-            StatusUnpluggedPassiveIconUri = new Uri(WingdingPathNavigator.StatusUnpluggedPassiveIconPath);
-            CyclerMDxCompletedIconUri = new Uri(WingdingPathNavigator.CyclerMDxCompletedIconPath);
-            CyclerMDxDisabledIconUri = new Uri(WingdingPathNavigator.CyclerMDxDisabledIconPath);
-            CyclerMDxEnabledIconUri = new Uri(WingdingPathNavigator.CyclerMDxEnabledIconPath);
-            CyclerMDxErrorIconUri = new Uri(WingdingPathNavigator.CyclerMDxErrorIconPath);
-            CyclerMDxActiveIconUri = new Uri(WingdingPathNavigator.CyclerMDxActiveIconPath);
+            CyclerActiveIconUri = new Uri(CyclerIconPaths.CyclerActiveIconPath);
+            CyclerEnabledIconUri = new Uri(CyclerIconPaths.CyclerEnabledIconPath);
+            CyclerDisabledIconUri = new Uri(CyclerIconPaths.CyclerDisabledIconPath);
+            CyclerCompletedIconUri = new Uri(CyclerIconPaths.CyclerCompletedIconPath);
+            CyclerErrorIconUri = new Uri(CyclerIconPaths.CyclerErrorIconPath);
+            CyclerUnregisteredIconUri = new Uri(CyclerIconPaths.CyclerUnregisteredIconPath);
+            StatusCompletedIconUri = new Uri(CyclerIconPaths.StatusCompletedIconPath);
+            StatusCompletedActiveIconUri = new Uri(CyclerIconPaths.StatusCompletedActiveIconPath);
+            StatusErrorIconUri = new Uri(CyclerIconPaths.StatusErrorIconPath);
+            StatusErrorActiveIconUri = new Uri(CyclerIconPaths.StatusErrorActiveIconPath);
+            StatusCalibrationRequiredIconUri = new Uri(CyclerIconPaths.StatusCalibrationRequiredIconPath);
+            StatusUnpluggedActiveIconUri = new Uri(CyclerIconPaths.StatusUnpluggedActiveIconPath);
+            StatusUnpluggedPassiveIconUri = new Uri(CyclerIconPaths.StatusUnpluggedPassiveIconPath);
+            CyclerMDxCompletedIconUri = new Uri(CyclerIconPaths.CyclerMDxCompletedIconPath);
+            CyclerMDxDisabledIconUri = new Uri(CyclerIconPaths.CyclerMDxDisabledIconPath);
+            CyclerMDxEnabledIconUri = new Uri(CyclerIconPaths.CyclerMDxEnabledIconPath);
+            CyclerMDxErrorIconUri = new Uri(CyclerIconPaths.CyclerMDxErrorIconPath);
+            CyclerMDxActiveIconUri = new Uri(CyclerIconPaths.CyclerMDxActiveIconPath);
         }
 
         /// <summary>

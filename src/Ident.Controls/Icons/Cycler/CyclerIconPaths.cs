@@ -3,7 +3,7 @@ namespace Ident.Controls.Icons.Cycler
     /// <summary>
     /// The absolute pack uris of the cycler icons in the resources library.
     /// </summary>
-    public static class WingdingPathNavigator
+    public static class CyclerIconPaths
     {
         /// <summary>The folder of the cycler icons.</summary>
         private const string CyclerIconFolder = "pack://application:,,,/Ident.ResourcesLibrary;component/Icons/Cycler/";
