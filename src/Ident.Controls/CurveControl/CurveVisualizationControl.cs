@@ -69,7 +69,7 @@ namespace Ident.Controls.CurveControl
 	    /// <summary>
 	    /// Cursor that is used when nothing happens
 	    /// </summary>
-	    private readonly Cursor nonsedCursor;
+	    private readonly Cursor defaultCursor;
 
 	    /// <summary>
 	    /// Cursor that is used when panning operations are active
@@ -191,7 +191,7 @@ namespace Ident.Controls.CurveControl
 	    {
 	        this.InitializeComponent();
 
-	        this.nonsedCursor = Cursors.Arrow;
+	        this.defaultCursor = Cursors.Arrow;
 	        this.panningCursor = Cursors.Hand;
 	        this.zoomingCursor = Cursors.SizeAll;
 	        this.epsilon = 2;
@@ -221,8 +221,8 @@ namespace Ident.Controls.CurveControl
 	        this.MouseLeave += this.CurveVisualizationControl_MouseLeave;
 	        this.MouseMove += this.CurveVisualizationControl_MouseMove;
 	        this.LostMouseCapture += this.CurveVisualizationControl_LostMouseCapture;
-	        this.Loaded += this.FilteredVisualizationControl_Loaded;
-	        this.SizeChanged += this.FilteredVisualizationControl_SizeChanged;
+	        this.Loaded += this.CurveVisualizationControl_Loaded;
+	        this.SizeChanged += this.CurveVisualizationControl_SizeChanged;
 	        this.MouseRightButtonDown += this.CurveVisualizationControl_MouseRightButtonDown;
 	        this.MouseRightButtonUp += this.CurveVisualizationControl_MouseRightButtonUp;
 	        this.PreviewMouseRightButtonDown += this.CurveVisualizationControl_PreviewMouseRightButtonDown;
@@ -373,15 +373,13 @@ namespace Ident.Controls.CurveControl
 	                icp
 	            }).Where(c => c.kvCurve.Value == c.icp).Select(c => (ChartDataTO)c.kvCurve.Key).ToList();
 
-	        IEnumerable<ChartDataTO> asdf = this.pointPrimitives.SelectMany(
+	        chartDataTOs.AddRange(this.pointPrimitives.SelectMany(
 	            kvPoint => intersectingChartPrimitives,
 	            (kvPoint, icp) => new
 	            {
 	                kvPoint,
 	                icp
-	            }).Where(c => c.kvPoint.Value == c.icp).Select(c => c.kvPoint.Key);
-
-	        chartDataTOs.AddRange(asdf);
+	            }).Where(c => c.kvPoint.Value == c.icp).Select(c => c.kvPoint.Key));
 
 	        return chartDataTOs;
 	    }
@@ -563,7 +561,7 @@ namespace Ident.Controls.CurveControl
 	        this.helper.StopZooming();
 	        this.rubberbandZoomStarted = false;
 
-	        this.Cursor = this.nonsedCursor;
+	        this.Cursor = this.defaultCursor;
 	    }
 
 	    /// <summary>
@@ -744,7 +742,7 @@ namespace Ident.Controls.CurveControl
 	        else
 	        {
 	            Mouse.Capture(null);
-	            this.Cursor = this.nonsedCursor;
+	            this.Cursor = this.defaultCursor;
 	        }
 	    }
 
@@ -816,7 +814,7 @@ namespace Ident.Controls.CurveControl
 	        if (!this.helper.CanPan)
 	        {
 	            Mouse.Capture(null);
-	            this.Cursor = this.nonsedCursor;
+	            this.Cursor = this.defaultCursor;
 	        }
 	    }
 
@@ -892,7 +890,7 @@ namespace Ident.Controls.CurveControl
 	    }
 
 	    /// <summary>
-	    /// FilteredVisualizationControl_Resize_Handler -
+	    /// CurveViewport_Resize_Handler -
 	    /// Handles both the visual aspect in the UI and the numeric aspect behind as all values are relative to the actual size.
 	    /// </summary>
 	    /// <param name="sender">
@@ -907,7 +905,7 @@ namespace Ident.Controls.CurveControl
 	    }
 
 	    /// <summary>
-	    /// FilteredVisualizationControl_Loaded-Event of the Window is raised when
+	    /// CurveVisualizationControl_Loaded-Event of the Window is raised when
 	    /// curveViewportCanvas has bee completely initialized and the layout has been cleared.
 	    /// At this time always known values like actualwidth and -height are known.
 	    /// (actualwidth, actualheight)
@@ -918,7 +916,7 @@ namespace Ident.Controls.CurveControl
 	    /// <param name="e">
 	    /// the e
 	    /// </param>
-	    private void FilteredVisualizationControl_Loaded(object sender, RoutedEventArgs e)
+	    private void CurveVisualizationControl_Loaded(object sender, RoutedEventArgs e)
 	    {
 	        this.helper.SetInitialMinMaxTopleftbottomright(
 	            new Rect(
@@ -929,7 +927,7 @@ namespace Ident.Controls.CurveControl
 	    }
 
 	    /// <summary>
-	    /// FilteredVisualizationControl_SizeChanged-Event of the Window is raised when
+	    /// CurveVisualizationControl_SizeChanged-Event of the Window is raised when
 	    /// curveViewportCanvas has been resized (User-Event).
 	    /// CurveViewport_Resize_Handler is informed.
 	    /// </summary>
@@ -939,7 +937,7 @@ namespace Ident.Controls.CurveControl
 	    /// <param name="e">
 	    /// the System.Windows.SizeChangedEventArgs event data.
 	    /// </param>
-	    private void FilteredVisualizationControl_SizeChanged(object sender, SizeChangedEventArgs e)
+	    private void CurveVisualizationControl_SizeChanged(object sender, SizeChangedEventArgs e)
 	    {
 	        this.clippedPlotCanvasClipGeometry.Clear();
 	        this.clippedPlotCanvasClipGeometry.AddGeometry(
@@ -965,7 +963,7 @@ namespace Ident.Controls.CurveControl
 	    /// <param name="e">The System.Windows.Input.MouseEventArgs event data.</param>
 	    private void Curve_MouseEnter(object sender, MouseEventArgs e)
 	    {
-	        this.Cursor = this.nonsedCursor;
+	        this.Cursor = this.defaultCursor;
 	    }
 
 	    /// <summary>
@@ -1936,7 +1934,7 @@ namespace Ident.Controls.CurveControl
 	        curveDataTO.DisplayedPoints.AddRange(curveDataTO.MeasurementPoints);
 
 	        CurvePrimitive curve = new CurvePrimitive(
-	            this.AdjustCollectionToCurrentScale(curveDataTO.DisplayedPoints)) { LineColor = curveDataTO.Color, DataContext = curveDataTO, ToolTip = curveDataTO.UseAutomaticToolTip ? CreateCurveToolTip(curveDataTO) : (object)curveDataTO.ToolTip, DrawBezier = false };
+	            this.AdjustCollectionToCurrentScale(curveDataTO.DisplayedPoints)) { LineColor = curveDataTO.Color, DataContext = curveDataTO, ToolTip = curveDataTO.UseAutomaticToolTip ? CreateCurveToolTip(curveDataTO) : curveDataTO.ToolTip, DrawBezier = false };
 
 	        double ONE_PIXEL = 0.8; // Minimal thickness of lines that should be drawn (representation of one pixel)
 	        double TWO_PIXEL = 1.6; // Two times the minimal thickness of line that should be drawn. (representation of two pixel)
@@ -2027,14 +2025,14 @@ namespace Ident.Controls.CurveControl
 	    /// <param name="curveDataTO">The related curve TO.</param>
 	    private void RemoveAndUnregisterCurvePrimitive(CurveDataTO curveDataTO)
 	    {
-	        CurvePrimitive fullyFilteredCurve = this.curvesPrimitives[curveDataTO];
+	        CurvePrimitive curve = this.curvesPrimitives[curveDataTO];
 
-	        fullyFilteredCurve.MouseEnter -= this.CurvePrimitive_MouseEnter;
-	        fullyFilteredCurve.MouseLeave -= this.CurvePrimitive_MouseLeave;
+	        curve.MouseEnter -= this.CurvePrimitive_MouseEnter;
+	        curve.MouseLeave -= this.CurvePrimitive_MouseLeave;
 
-	        fullyFilteredCurve.DataContext = null;
+	        curve.DataContext = null;
 
-	        this.RemoveOneElement(fullyFilteredCurve);
+	        this.RemoveOneElement(curve);
 
 	        this.curvesPrimitives.Remove(curveDataTO);
 	    }
