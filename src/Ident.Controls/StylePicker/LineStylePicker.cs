@@ -45,21 +45,21 @@ namespace Ident.Controls.StylePicker
 
         private static void OnSelectedLineStylePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var colorPicker = d as LineStylePicker;
-            if (colorPicker == null)
+            var picker = d as LineStylePicker;
+            if (picker == null)
             {
                 return;
             }
 
-            if (colorPicker.palette == null)
+            if (picker.palette == null)
             {
                 return;
             }
 
             // prevent endless update triggering
-            colorPicker.isUpdatingPalette = true;
-            colorPicker.palette.SelectedItem = e.NewValue;
-            colorPicker.isUpdatingPalette = false;
+            picker.isUpdatingPalette = true;
+            picker.palette.SelectedItem = e.NewValue;
+            picker.isUpdatingPalette = false;
         }
 
         /// <summary>Gets or sets the currently selected line style.</summary>
@@ -180,24 +180,24 @@ namespace Ident.Controls.StylePicker
 
         private void Popup_Opened(object sender, EventArgs e)
         {
-            palette.SelectionChanged -= Palette_SelectedColorChanged;
+            palette.SelectionChanged -= Palette_SelectionChanged;
             palette.SelectionMaintained -= Palette_SelectionMaintained;
-            palette.SelectionChanged += Palette_SelectedColorChanged;
+            palette.SelectionChanged += Palette_SelectionChanged;
             palette.SelectionMaintained += Palette_SelectionMaintained;
         }
 
         private void Palette_SelectionMaintained(object sender, RoutedEventArgs e)
         {
             palette.SelectionMaintained -= Palette_SelectionMaintained;
-            palette.SelectionChanged -= Palette_SelectedColorChanged;
+            palette.SelectionChanged -= Palette_SelectionChanged;
 
             popup.IsOpen = false;
         }
 
-        private void Palette_SelectedColorChanged(object sender, SelectionChangedEventArgs e)
+        private void Palette_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             palette.SelectionMaintained -= Palette_SelectionMaintained;
-            palette.SelectionChanged -= Palette_SelectedColorChanged;
+            palette.SelectionChanged -= Palette_SelectionChanged;
 
             // if this was triggered because of a SelectedLineStyle change, don't update the value
             // otherwise update
